@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using HL_FristAidPlatform_IBLL;
 using HL_FristAidPlatform_Public;
-using HL_FristAidPlatform_Public.Extends;
 using log4net;
 using Newtonsoft.Json;
 using System;
@@ -13,7 +12,6 @@ using System.Windows.Forms;
 
 
 using HL_FristAidPlatform_DTO;
-using HL_FristAidPlatform_Public.Controls;
 using System.Data;
 using System.Net.Http;
 using HL_FristAidPlatform_ChestPain_Interface_CCPC;
@@ -218,7 +216,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                         firstAIDInfo.HOSPITAL_POSITION = dt_FirstAIDInfo.Rows[0]["Hospital_Position"] == null ? "" : dt_FirstAIDInfo.Rows[0]["Hospital_Position"].ToString();
 
                         firstAIDInfo.PATIENT_REMARK = dt_FirstAIDInfo.Rows[0]["Patient_Remark"] == null ? "" : dt_FirstAIDInfo.Rows[0]["Patient_Remark"].ToString();
-                        firstAIDInfo.DISTRESS_CASE_OTHER = dt_FirstAIDInfo.Rows[0]["Distress_Case_Other "] == null ? "" : dt_FirstAIDInfo.Rows[0]["Distress_Case_Other "].ToString();
+                        firstAIDInfo.DISTRESS_CASE_OTHER = dt_FirstAIDInfo.Rows[0]["Distress_Case_Other"] == null ? "" : dt_FirstAIDInfo.Rows[0]["Distress_Case_Other"].ToString();
                     }
 
                     

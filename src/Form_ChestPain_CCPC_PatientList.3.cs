@@ -117,16 +117,6 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                 PublicClass.WriteErrorLog(Text, $"上传患者建档信息：\r\n{ex}");
             }
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            // components holds designer-created parts and may be null when the form has none.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 
 }

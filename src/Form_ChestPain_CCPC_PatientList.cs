@@ -14,59 +14,6 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
 {
     public partial class Form_ChestPain_CCPC_PatientList : XtraForm
     {
-        private DevExpress.XtraEditors.PanelControl panelControl1;
-        private DevExpress.XtraEditors.PanelControl panelControl2;
-        private DevExpress.XtraGrid.GridControl gridControl_Patient;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_ThreeMonth;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_Search;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_SixMonth;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_all;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView_Patient;
-        private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.TextEdit txt_Key;
-        private HL_FristAidPlatform_Public.UserControlForPage userControlForPage;
-        private DevExpress.XtraEditors.LabelControl labelControl14;
-        private DevExpress.XtraGrid.Columns.GridColumn P_ID;
-        private DevExpress.XtraGrid.Columns.GridColumn P_GUID;
-        private DevExpress.XtraGrid.Columns.GridColumn P_Name;
-        private DevExpress.XtraGrid.Columns.GridColumn P_GenderName;
-        private DevExpress.XtraGrid.Columns.GridColumn P_Age;
-        private DevExpress.XtraGrid.Columns.GridColumn P_EmergencyState;
-        private DevExpress.XtraGrid.Columns.GridColumn P_MobilePhone;
-        private DevExpress.XtraGrid.Columns.GridColumn P_IdentityCard;
-        private DevExpress.XtraGrid.Columns.GridColumn P_Address;
-        private DevExpress.XtraGrid.Columns.GridColumn P_OutpatientNumber;
-        private DevExpress.XtraGrid.Columns.GridColumn P_AdmissionNumber;
-        private DevExpress.XtraGrid.Columns.GridColumn P_RegisterTime;
-        private DevExpress.XtraGrid.Columns.GridColumn P_Attack_Time;
-        private DevExpress.XtraGrid.Columns.GridColumn P_First_MC_Time;
-        private DevExpress.XtraGrid.Columns.GridColumn P_PreliminaryDiagnosis;
-        private DevExpress.XtraGrid.Columns.GridColumn P_HospitalName;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_ThisMonth;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_ToDay;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_ThisWeek;
-        private DevExpress.XtraEditors.SimpleButton btn_UploadDataToCCPC;
-        private DevExpress.XtraGrid.Columns.GridColumn P_HospitalGuid;
-        private DevExpress.XtraGrid.Columns.GridColumn P_CCPC_State;
-        private DevExpress.XtraGrid.Columns.GridColumn P_CCPC_Register_ID;
-        private DevExpress.XtraEditors.RadioGroup radioGroup_Sel_IsDisplayTimeAxis;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
-        private HL_FristAidPlatform_Public.TimeControl dateEdit_End;
-        private HL_FristAidPlatform_Public.TimeControl dateEdit_Start;
-        private DevExpress.XtraGrid.Columns.GridColumn P_SpecifiedDay;
-        private DevExpress.XtraEditors.RadioGroup radioGroup_Sel_IsPCI;
-        private DevExpress.XtraEditors.LabelControl lbl_Sel_IsPCI;
-        private DevExpress.XtraEditors.LabelControl lbl_Sel_PreliminaryDiagnosis;
-        private DevExpress.XtraEditors.CheckedListBoxControl checkedListBox_Sel_PreliminaryDiagnosis;
-        private DevExpress.XtraEditors.LabelControl lbl_Sel_HospitalGuid;
-        private DevExpress.XtraEditors.LookUpEdit lookUp_Sel_HospitalGuid;
-        private DevExpress.XtraGrid.Columns.GridColumn P_Interventional_Therapy;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Status;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
-        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit2;
-        private System.ComponentModel.IContainer components = null;
-
         int curPage = 1;
         int pageSize = 20;
         int totalNumber = 0;
@@ -214,12 +161,11 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
         }
 
         /// <summary>
-        /// Each call adds another handler to myPagerEvents, so repeated calls make MyPagerEvents
-        /// run more than once per pager action.
+        /// Pager action: loads the page the pager asks for.
         /// </summary>
         private void userControlForPage_myPagerEvents(int curPage, int pageSize)
         {
-            this.userControlForPage.myPagerEvents += new UserControlForPage.MyPagerEvents(MyPagerEvents);
+            MyPagerEvents(curPage, pageSize);
         }
         #endregion
 

@@ -178,6 +178,263 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
     }
 
     /// <summary>
+    /// 患者基本信息
+    /// </summary>
+    public class RegisterInfo
+    {
+        public string REGISTER_ID { get; set; }
+        public string HOSPITAL_ID { get; set; }
+        public string NAME { get; set; }
+        public string GENDER { get; set; }
+        public int AGE { get; set; }
+        public string BIRTHDAY { get; set; }
+        public string NATION { get; set; }
+        public string CONTACT_PHONE { get; set; }
+        public string CREDENTIALS_TYPE { get; set; }
+        public string IDCARD { get; set; }
+        public string JOB { get; set; }
+        public string CULTUREDEGREE { get; set; }
+        public string MARITALSTATUS { get; set; }
+        public int HEIGHT { get; set; }
+        public string WEIGHT { get; set; }
+        public int STATUS { get; set; }
+        public string FILLIN_PERSON { get; set; }
+        public string SUBMIT_AUDIT_PERSON { get; set; }
+        public string AUDITOR { get; set; }
+        public string ARCHIVING_PERSON { get; set; }
+    }
+
+    /// <summary>
+    /// 院内诊治信息
+    /// </summary>
+    public class TreatmentInfo
+    {
+        public string HAS_ECG_IMAGE { get; set; }
+        public string NO_ECG_IMAGE_REASON { get; set; }
+        public List<ECG> ECGS { get; set; }
+        public string REMOTE_ECG_TRANSMISSION { get; set; }
+        public string TRAN_TIME { get; set; }
+        public string IS_REMOTE_ECGTRAN { get; set; }
+        public string IS_CTNT { get; set; }
+        public List<CTNT> CTNTS { get; set; }
+        public string IS_CR { get; set; }
+        public string CR_VALUE { get; set; }
+        public string IS_Ddimer { get; set; }
+        public string Ddimer_VALUE { get; set; }
+        public string Ddimer_UNIT { get; set; }
+        public string IS_BNP { get; set; }
+        public string BNP_VALUE { get; set; }
+        public string IS_NTproBNP { get; set; }
+        public string NTproBNP_VALUE { get; set; }
+        public string IS_MYO { get; set; }
+        public string MYO_VALUE { get; set; }
+        public string MYO_UNIT { get; set; }
+        public string IS_CKMB { get; set; }
+        public string CKMB_VALUE { get; set; }
+        public string CKMB_UNIT { get; set; }
+        public string IS_NOTICE_IMCD { get; set; }
+        public string IMCD_TYPE { get; set; }
+        public string NOTICE_IMCD_TIME { get; set; }
+        public string CONSULTATION_TIME { get; set; }
+        public string CP_DIAGNOSIS_CODE { get; set; }
+        public string STEMI_PATIENT_REMARK { get; set; }
+        public string NSTEMI_PATIENT_REMARK { get; set; }
+        public string UA_PATIENT_REMARK { get; set; }
+        public string AD_PATIENT_REMARK { get; set; }
+        public string PE_PATIENT_REMARK { get; set; }
+        public string STEMI_GIVE_UP_TREATMENT { get; set; }
+        public string STEMI_DIAGNOSIS_TIME { get; set; }
+        public string STEMI_DOCTOR_NAME { get; set; }
+        public string STEMI_KILLIP_LEVEL { get; set; }
+        public string STEMI_IS_BYPASS_EMERGENCY { get; set; }
+        public string STEMI_IS_BYPASS_CCU { get; set; }
+        public string STEMI_IS_DRUG { get; set; }
+        public int STEMI_ASPIRIN_DOSE { get; set; }
+        public string STEMI_ASPIRIN_TIME { get; set; }
+        public int STEMI_CLOPIDOGREL_DOSE { get; set; }
+        public string STEMI_CLOPIDOGREL_TIME { get; set; }
+        public int STEMI_TICAGRELOR_DOSE { get; set; }
+        public string STEMI_TICAGRELOR_TIME { get; set; }
+        public string STEMI_IS_ANTICOAGULATION { get; set; }
+        public string STEMI_ANTICOAGULATION_DRUG { get; set; }
+        public string STEMI_ANTICOAGULATION_DOSE { get; set; }
+        public string STEMI_ANTICOAGULATION_TIME { get; set; }
+        public string STEMI_ANTICOAGULATION_UNIT { get; set; }
+        public string STEMI_INTENSIFY_STATINS_TREAT { get; set; }
+        public string STEMI_RECEPTOR_RETARDANT_USING { get; set; }
+        public string STEMI_IS_REPERFUSION { get; set; }
+        public string STEMI_NO_REPERFUSION_REASON { get; set; }
+        public string STEMI_MEASURES { get; set; }
+        public string STEMI_MEASURES_THROMBOLYSIS { get; set; }
+        public string STEMI_MEASURES_DOCTOR_NAME { get; set; }
+        public string STEMI_DECISION_OPERATION_TIME { get; set; }
+        public string STEMI_START_CONDUIT_TIME { get; set; }
+        public string STEMI_START_AGREE_TIME { get; set; }
+        public string STEMI_SIGN_AGREE_TIME { get; set; }
+        public string STEMI_START_RADIOGRAPHY_TIME { get; set; }
+        public string STEMI_DECISION_CABG_TIME { get; set; }
+        public string STEMI_START_CABG_TIME { get; set; }
+        public string STEMI_TPCI_TYPE { get; set; }
+        public string STEMI_SCREENING { get; set; }
+        public string STEMI_THROM_CONTRAINDICATION { get; set; }
+        public string STEMI_IS_THROMBOLYSIS { get; set; }
+        public string STEMI_IS_DIRECT { get; set; }
+        public string STEMI_DIAGNOSIS_UNIT_CODE_DT { get; set; }
+        public string STEMI_THROM_START_AGREE_TIME { get; set; }
+        public string STEMI_THROM_SIGN_AGREE_TIME { get; set; }
+        public string STEMI_THROM_START_TIME_DT { get; set; }
+        public string STEMI_THROM_END_TIME_DT { get; set; }
+        public string STEMI_THROM_DRUG_TYPE_DT { get; set; }
+        public string STEMI_THROM_DRUG_CODE_DT { get; set; }
+        public string STEMI_IS_REPATENCY_DT { get; set; }
+        public string NSTEMI_GIVE_UP_TREATMENT { get; set; }
+        public string NSTEMI_DIAGNOSIS_TIME { get; set; }
+        public string NSTEMI_DOCTOR_NAME { get; set; }
+        public string NSTEMI_KILLIP_LEVEL { get; set; }
+        public string NSTEMI_IS_BYPASS_EMERGENCY { get; set; }
+        public string NSTEMI_IS_BYPASS_CCU { get; set; }
+        public string NSTEMI_IS_DRUG { get; set; }
+        public int NSTEMI_ASPIRIN_DOSE { get; set; }
+        public string NSTEMI_ASPIRIN_TIME { get; set; }
+        public int NSTEMI_CLOPIDOGREL_DOSE { get; set; }
+        public string NSTEMI_CLOPIDOGREL_TIME { get; set; }
+        public int NSTEMI_TICAGRELOR_DOSE { get; set; }
+        public string NSTEMI_TICAGRELOR_TIME { get; set; }
+        public string NSTEMI_IS_ANTICOAGULATION { get; set; }
+        public string NSTEMI_ANTICOAGULATION_DRUG { get; set; }
+        public string NSTEMI_ANTICOAGULATION_DOSE { get; set; }
+        public string NSTEMI_ANTICOAGULATION_TIME { get; set; }
+        public string NSTEMI_ANTICOAGULATION_UNIT { get; set; }
+        public string NSTEMI_INTENSIFY_STATINS_TREAT { get; set; }
+        public string NSTEMI_IS_BETA_BLOCKER { get; set; }
+        public string NSTEMI_GRACE_ESTIMATE { get; set; }
+        public string NSTEMI_GRACE_HR_CONDITION { get; set; }
+        public string NSTEMI_GRACE_VALUE { get; set; }
+        public string NSTEMI_RISK_LAMINATION { get; set; }
+        public string NSTEMI_RISK_LAMINATION_AG { get; set; }
+        public string NSTEMI_RISK_LAMINATION_AG_TIME { get; set; }
+        public string NSTEMI_STRATEGY { get; set; }
+        public string NSTEMI_INVASIVE_STRATEGY { get; set; }
+        public string NSTEMI_STRATEGY_DOCTOR_NAME { get; set; }
+        public string NSTEMI_DECISION_OPERATION_TIME { get; set; }
+        public string NSTEMI_START_CONDUIT_TIME { get; set; }
+        public string NSTEMI_START_AGREE_TIME { get; set; }
+        public string NSTEMI_SIGN_AGREE_TIME { get; set; }
+        public string NSTEMI_ACTUAL_INTERVENT_TIME { get; set; }
+        public string UA_GIVE_UP_TREATMENT { get; set; }
+        public string UA_DIAGNOSIS_TIME { get; set; }
+        public string UA_DOCTOR_NAME { get; set; }
+        public string UA_KILLIP_LEVEL { get; set; }
+        public string UA_IS_BYPASS_EMERGENCY { get; set; }
+        public string UA_IS_BYPASS_CCU { get; set; }
+        public string UA_IS_DRUG { get; set; }
+        public int UA_ASPIRIN_DOSE { get; set; }
+        public string UA_ASPIRIN_TIME { get; set; }
+        public int UA_CLOPIDOGREL_DOSE { get; set; }
+        public string UA_CLOPIDOGREL_TIME { get; set; }
+        public int UA_TICAGRELOR_DOSE { get; set; }
+        public string UA_TICAGRELOR_TIME { get; set; }
+        public string UA_IS_ANTICOAGULATION { get; set; }
+        public string UA_ANTICOAGULATION_DRUG { get; set; }
+        public string UA_ANTICOAGULATION_DOSE { get; set; }
+        public string UA_ANTICOAGULATION_TIME { get; set; }
+        public string UA_ANTICOAGULATION_UNIT { get; set; }
+        public string UA_INTENSIFY_STATINS_TREAT { get; set; }
+        public string UA_RECEPTOR_RETARDANT_USING { get; set; }
+        public string UA_GRACE_ESTIMATE { get; set; }
+        public string UA_GRACE_HR_CONDITION { get; set; }
+        public string UA_RISK_LAMINATION { get; set; }
+        public string UA_GRACE_VALUE { get; set; }
+        public string UA_RISK_LAMINATION_AG { get; set; }
+        public string UA_RISK_LAMINATION_AG_TIME { get; set; }
+        public string UA_STRATEGY { get; set; }
+        public string UA_INVASIVE_STRATEGY { get; set; }
+        public string UA_STRATEGY_DOCTOR_NAME { get; set; }
+        public string UA_DECISION_OPERATION_TIME { get; set; }
+        public string UA_START_CONDUIT_TIME { get; set; }
+        public string UA_START_AGREE_TIME { get; set; }
+        public string UA_SIGN_AGREE_TIME { get; set; }
+        public string UA_ACTUAL_INTERVENTION_TIME { get; set; }
+        public string AD_GIVE_UP_TREATMENT { get; set; }
+        public string AD_DIAGNOSIS_TIME { get; set; }
+        public string AD_DOCTOR_NAME { get; set; }
+        public string AD_IMG_EXAMINATION { get; set; }
+        public string AD_CT_NOTICE_TIME { get; set; }
+        public string AD_CT_FINISH_TIME { get; set; }
+        public string AD_CT_SCAN_TIME { get; set; }
+        public string AD_CT_REPORT_TIME { get; set; }
+        public string AD_NOTICE_CDU_TIME { get; set; }
+        public string AD_CDU_CHECK_TIME { get; set; }
+        public string AD_CHECK_RESULT_TIME { get; set; }
+        public string AD_IMCD_NOTICE_TIME { get; set; }
+        public string AD_ECC_CONSULTATION_TIME { get; set; }
+        public string AD_INTERLAYER_TYPE { get; set; }
+        public string AD_TREATMENT_STRATEGY_CODE { get; set; }
+        public string PE_GIVE_UP_TREATMENT { get; set; }
+        public string PE_DIAGNOSIS_TIME { get; set; }
+        public string PE_DOCTOR_NAME { get; set; }
+        public string PE_IMG_EXAMINATION { get; set; }
+        public string PE_CT_NOTICE_TIME { get; set; }
+        public string PE_CT_FINISH_TIME { get; set; }
+        public string PE_CT_SCAN_TIME { get; set; }
+        public string PE_CT_REPORT_TIME { get; set; }
+        public string PE_RISK_LAMINATION { get; set; }
+        public string PE_ANTI_TREATMENT_TIME { get; set; }
+        public string PE_SCREENING { get; set; }
+        public string PE_THROM_CONTRAINDICATION { get; set; }
+        public string PE_IS_THROMBOLYSIS { get; set; }
+        public string NACS_GIVE_UP_TREATMENT { get; set; }
+        public string NACS_DIAGNOSIS_TIME { get; set; }
+        public string NACS_DOCTOR_NAME { get; set; }
+        public string NACS_TYPE { get; set; }
+        public string NACS_TREATMENT_TYPE { get; set; }
+        public string NACS_PATIENT_REMARK { get; set; }
+        public string OTHER_GIVE_UP_TREATMENT { get; set; }
+        public string OTHER_DIAGNOSIS_TIME { get; set; }
+        public string OTHER_DOCTOR_NAME { get; set; }
+        public string OTHER_TYPE { get; set; }
+        public string OTHER_TREATMENT_TYPE { get; set; }
+        public string OTHER_PATIENT_REMARK { get; set; }
+        public string AWAIT_GIVE_UP_TREATMENT { get; set; }
+        public string AWAIT_DIAGNOSIS_TIME { get; set; }
+        public string AWAIT_DOCTOR_NAME { get; set; }
+        public string AWAIT_TREATMENT_TYPE { get; set; }
+        public string AWAIT_PATIENT_REMARK { get; set; }
+    }
+
+    /// <summary>
+    /// 胸痛介入详细信息
+    /// </summary>
+    public class TreatmentPciInfo
+    {
+        public string ACTIVATE_CONDUIT_TIME { get; set; }
+        public string PATIENT_ARRIVED_CONDUIT_TIME { get; set; }
+        public string INTERVENTION_PERSON { get; set; }
+        public string START_PUNCTURE_TIME { get; set; }
+        public string START_RADIOGRAPHY_TIME { get; set; }
+        public string ANTICOAGULATION_TIME { get; set; }
+        public string ANTICOAGULATION_DRUG { get; set; }
+        public string ANTICOAGULATION_DOSE { get; set; }
+        public string ANTICOAGULATION_UNIT { get; set; }
+        public string END_OPERATION_TIME { get; set; }
+        public string DTWOB_TIME { get; set; }
+        public string IS_DELAY { get; set; }
+        public string DELAY_REASON { get; set; }
+        public string ROUTE { get; set; }
+        public string PREOPERATIVE_TIMI_LEVEL { get; set; }
+        public string POSITION { get; set; }
+        public List<CoronaryAngiographie> CORONARY_ANGIOGRAPHIE_LIST { get; set; }
+        public string INTRACAVITY_IMAGE { get; set; }
+        public string FUNCTION_TEST { get; set; }
+        public string FUNCTION_TEST_VALUE { get; set; }
+        public string IABP { get; set; }
+        public string PACEMAKER { get; set; }
+        public string ECMO { get; set; }
+        public string AUXILIARY_DEVICE { get; set; }
+        public string COMPLICATION { get; set; }
+    }
+
+    /// <summary>
     /// 诊疗单元信息
     /// </summary>
     public class DiagTreatModel
