@@ -179,65 +179,40 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Glyph, Combo, Ellipsis, Delete, OK, Close }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
-    public class EditorButtonImageOptions
-    {
-        public Image Image { get; set; }
-    }
+    public class EditorButtonImageOptions { }
 
     public class EditorButton
     {
-        public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind) { }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut,
             AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, object superTip, ToolTipAnchor toolTipAnchor)
-        {
-            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions = imageOptions; Shortcut = shortcut; ToolTip = toolTip; Tag = tag;
-        }
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
-        public EditorButtonImageOptions ImageOptions { get; set; }
-        public KeyShortcut Shortcut { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
+        { Caption = caption; }
+        public string Caption { get; }
     }
 
     public class EditorButtonCollection : List<EditorButton> { }
 
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
-        public object Value { get; set; }
-        public string Description { get; set; }
+        public object Value { get; }
+        public string Description { get; }
     }
 
-    public class RadioGroupItemCollection : IEnumerable<RadioGroupItem>
+    public class RadioGroupItemCollection : List<RadioGroupItem>
     {
         readonly RadioGroup _owner;
-        readonly List<RadioGroupItem> _list = new List<RadioGroupItem>();
         internal RadioGroupItemCollection(RadioGroup owner) { _owner = owner; }
-        public RadioGroupItem this[int index] => _list[index];
-        public int Count => _list.Count;
-        public void Add(RadioGroupItem item) { _list.Add(item); _owner?.Rebuild(); }
-        public void AddRange(RadioGroupItem[] items) { _list.AddRange(items); _owner?.Rebuild(); }
-        public void Clear() { _list.Clear(); _owner?.Rebuild(); }
-        public IEnumerator<RadioGroupItem> GetEnumerator() => _list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => _list.GetEnumerator();
+        public new void AddRange(IEnumerable<RadioGroupItem> items) { base.AddRange(items); _owner.Rebuild(); }
     }
 
     public class CheckedListBoxItem
     {
         CheckState _state;
         internal CheckedListBoxControl Owner;
-        public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
-        public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description) { _state = checkState; }
-        public object Value { get; set; }
-        public string Description { get; set; }
+        public object Value { get; }
+        public string Description { get; }
         public CheckState CheckState
         {
             get => _state;
@@ -251,25 +226,19 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() => Description ?? Convert.ToString(Value);
     }
 
-    public class CheckedListBoxItemCollection : IEnumerable<CheckedListBoxItem>
+    public class CheckedListBoxItemCollection : List<CheckedListBoxItem>
     {
         readonly CheckedListBoxControl _owner;
-        readonly List<CheckedListBoxItem> _list = new List<CheckedListBoxItem>();
         internal CheckedListBoxItemCollection(CheckedListBoxControl owner) { _owner = owner; }
-        public CheckedListBoxItem this[int index] => _list[index];
-        public int Count => _list.Count;
-        public int IndexOf(CheckedListBoxItem item) => _list.IndexOf(item);
-        public void Add(CheckedListBoxItem item)
+        public new void AddRange(IEnumerable<CheckedListBoxItem> items)
         {
-            item.Owner = _owner;
-            _list.Add(item);
-            _owner.BaseItems.Add(item);
-            _owner.SetState(_list.Count - 1, item.CheckState);
+            foreach (var item in items)
+            {
+                item.Owner = _owner;
+                Add(item);
+                _owner.BaseItems.Add(item);
+            }
         }
-        public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
-        public void Clear() { foreach (var i in _list) i.Owner = null; _list.Clear(); _owner.BaseItems.Clear(); }
-        public IEnumerator<CheckedListBoxItem> GetEnumerator() => _list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => _list.GetEnumerator();
     }
 }
 

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.XtraGrid (grid control, grid view, columns, events), on a System.Windows.Forms DataGridView.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -86,18 +85,16 @@ namespace DevExpress.XtraGrid.Columns
         internal void SetBestWidth() { if (DgvColumn != null) _width = DgvColumn.Width; }
     }
 
-    public class GridColumnCollection : IEnumerable<GridColumn>
+    public class GridColumnCollection : List<GridColumn>
     {
         readonly GridView _view;
-        readonly List<GridColumn> _list = new List<GridColumn>();
         internal GridColumnCollection(GridView view) { _view = view; }
-        public GridColumn this[int index] => _list[index];
-        public GridColumn this[string fieldName] => _list.FirstOrDefault(c => c.FieldName == fieldName);
-        public int Count => _list.Count;
-        public void Add(GridColumn column) { column.View = _view; _list.Add(column); _view.Relayout(); }
-        public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public IEnumerator<GridColumn> GetEnumerator() => _list.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => _list.GetEnumerator();
+        public GridColumn this[string fieldName] => Find(c => c.FieldName == fieldName);
+        public new void AddRange(IEnumerable<GridColumn> columns)
+        {
+            foreach (var c in columns) { c.View = _view; Add(c); }
+            _view.Relayout();
+        }
     }
 }
 
