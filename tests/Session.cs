@@ -28,7 +28,8 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC.Tests
     public sealed class Session : IDisposable
     {
         public const string East = "a0000000-0000-0000-0000-000000000001", West = "a0000000-0000-0000-0000-000000000002";
-        public readonly Server Server = new Server(ConfigurationManager.AppSettings["ApiUrl"], null, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")));
+        static readonly string RegistryFolder = Path.Combine(Path.GetTempPath(), "ccpc-tests");
+        public readonly Server Server = new Server(ConfigurationManager.AppSettings["ApiUrl"], null, RegistryFolder);
         public readonly Form_ChestPain_CCPC_PatientList Form;
         public readonly List<string> Messages = new List<string>();
         public readonly List<string> OpenedForms = new List<string>();
@@ -117,6 +118,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC.Tests
             answerer.Stop();
             Form.Close();
             Server.Dispose();
+            if (Directory.Exists(RegistryFolder)) Directory.Delete(RegistryFolder, true);
         }
     }
 }
