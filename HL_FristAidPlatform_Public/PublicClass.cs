@@ -2,15 +2,11 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Text;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using log4net;
-using log4net.Appender;
 using log4net.Config;
-using log4net.Layout;
 
 namespace HL_FristAidPlatform_Public
 {
@@ -49,19 +45,12 @@ namespace HL_FristAidPlatform_Public
         #endregion
 
         #region 日志
+        // 按程序配置文件的 log4net 节配置（写到程序目录下的日志文件）
         static readonly ILog log = InitLog();
 
-        // 按程序配置文件的 log4net 节配置；未配置时写到程序目录下 Log\error.log
         static ILog InitLog()
         {
-            if (ConfigurationManager.GetSection("log4net") != null) XmlConfigurator.Configure();
-            if (!LogManager.GetRepository().Configured)
-            {
-                var layout = new PatternLayout("%date %-5level %logger - %message%newline");
-                var file = new FileAppender { File = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "error.log"), AppendToFile = true, Encoding = Encoding.UTF8, Layout = layout };
-                file.ActivateOptions();
-                BasicConfigurator.Configure(file);
-            }
+            XmlConfigurator.Configure();
             return LogManager.GetLogger("HL_FristAidPlatform");
         }
 
