@@ -178,9 +178,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var row = GetDataRow(rowHandle);
             return row == null || string.IsNullOrEmpty(fieldName) || !row.Table.Columns.Contains(fieldName) ? null : row[fieldName];
         }
-        public int[] GetSelectedRows() => _dgv == null ? new int[0] : _check != null
-            ? _dgv.Rows.Cast<DataGridViewRow>().Where(IsChecked).Select(r => r.Index).ToArray()
-            : _dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        public int[] GetSelectedRows() => _dgv == null || _check == null ? new int[0] : _dgv.Rows.Cast<DataGridViewRow>().Where(IsChecked).Select(r => r.Index).ToArray();
         public void BestFitColumns()
         {
             foreach (var c in Columns.Where(c => c.DgvColumn != null)) { _dgv.AutoResizeColumn(c.DgvColumn.Index, DataGridViewAutoSizeColumnMode.AllCells); c.SetBestWidth(); }
