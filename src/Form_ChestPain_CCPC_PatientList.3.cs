@@ -88,8 +88,8 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
         // 定义了一个名为 repositoryItemButtonEdit2_Click 的方法，用于处理上传档案按钮的单击事件
         private void repositoryItemButtonEdit2_Click(object sender, EventArgs e)
         {
-            // Any exception, including a null cell in the confirmation step below, is only logged,
-            // and the user sees no message.
+            // Any exception, including a null cell in the confirmation step below, is logged, the
+            // loading notice is hidden and the user is told the upload failed.
             try
             {
                 if (gridView_Patient.DataRowCount > 0)
@@ -115,6 +115,8 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             {
                 // 捕获异常并记录错误日志
                 PublicClass.WriteErrorLog(Text, $"上传患者建档信息：\r\n{ex}");
+                loading.HideMessage();
+                XtraMessageBox.Show("上传数据失败！发生未知异常，请联系工程师。", "提示", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

@@ -77,11 +77,12 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
 
                 if (!string.IsNullOrEmpty(this.txt_Key.Text.ToString().Trim()))
                 {
-                    parms += "&keyWord=" + this.txt_Key.Text.ToString().Trim();
+                    parms += "&keyWord=" + Uri.EscapeDataString(this.txt_Key.Text.ToString().Trim());
                 }
                 // The query carries the current filters: ccpc_state and isPCI are sent as -1 when
                 // their radio groups have no value, while hospital, diagnosis and keyword are
-                // appended only when set. Values are concatenated without URL encoding.
+                // appended only when set. The typed keyword is URL-encoded, so its text cannot
+                // change the other parameters.
                 string Api = string.Format("api/service/T_Service_Patient/GetChestPainPatientListForCCPC2?pageIndex={0}&pageSize={1}&systemModuleID={2}&startTime={3}&endTime={4}&ccpc_state={5}&isPCI={6}{7}", cur_page, pageSize, PublicClassForDataBase.Config10001, startTime, endTime, selIsDisplayTimeAxis, selIsPCI, parms);
                 DataTable dt = DBHelpClass.GetJsonText(Api);
                 if (dt != null && dt.Rows.Count > 0)
@@ -536,7 +537,8 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                     selWaitCount++;
 
                     // ToString is called on the cell values without a null check, so a row missing
-                    // one of these cells throws and ends the batch through the catch below.
+                    // one of these cells throws and ends the batch through the catch below, which
+                    // hides the loading notice and tells the user.
                     string ccpc_Patient_Guid = this.gridView_Patient.GetRowCellValue(i, "GUID").ToString();
                     string ccpc_Hospital_Guid = this.gridView_Patient.GetRowCellValue(i, "HospitalGuid").ToString();
 
@@ -612,6 +614,8 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             catch (Exception ex)
             {
                 PublicClass.WriteErrorLog(this.Text, "上传选中数据到填报平台：\r\n" + ex);
+                loading.HideMessage();
+                XtraMessageBox.Show("上传数据失败！发生未知异常，请联系工程师。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

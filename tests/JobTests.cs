@@ -71,6 +71,9 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC.Tests
                 key.Text = "王建";
                 Session.Raise(key, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Equal(new[] { "王建国", "王建华" }, s.Names);
+                key.Text = "王建#";
+                Session.Raise(key, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Empty(s.Names);
                 key.Text = "";
 
                 s.Find<TimeControl>("dateEdit_Start").TimeValue = DateTime.Today.AddDays(-13).ToString("yyyy-MM-dd 00:00:00");
