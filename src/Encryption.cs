@@ -6,17 +6,17 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
 {
     public static class Encryption
     {
-        public static string HmacSHA256(string message, string secret)
+        public static string HmacSHA256(string secret, string message)
         {
-            // A null secret is hashed as an empty string, but message must not be null because
+            // A null message is hashed as an empty string, but secret must not be null because
             // encoding it would throw.
-            secret = secret ?? "";
+            message = message ?? "";
             var encoding = new System.Text.UTF8Encoding();
-            var messageBytes = encoding.GetBytes(message);
             var secretBytes = encoding.GetBytes(secret);
-            using (var hmacsha256 = new System.Security.Cryptography.HMACSHA256(messageBytes))
+            var messageBytes = encoding.GetBytes(message);
+            using (var hmacsha256 = new System.Security.Cryptography.HMACSHA256(secretBytes))
             {
-                var computedHash = hmacsha256.ComputeHash(secretBytes);
+                var computedHash = hmacsha256.ComputeHash(messageBytes);
                 var sb = new StringBuilder();
                 for (int i = 0; i < computedHash.Length; i++)
                 {
