@@ -42,7 +42,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             this.dateEdit_End = new HL_FristAidPlatform_Public.TimeControl();
             this.dateEdit_Start = new HL_FristAidPlatform_Public.TimeControl();
             this.radioGroup_Sel_IsPCI = new DevExpress.XtraEditors.RadioGroup();
-            this.radioGroup_Sel_IsDisplayTimeAxis = new DevExpress.XtraEditors.RadioGroup();
+            this.radioGroup_Sel_CCPC_State = new DevExpress.XtraEditors.RadioGroup();
             this.simpleButton_ToDay = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_ThisWeek = new DevExpress.XtraEditors.SimpleButton();
             this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
@@ -90,7 +90,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             ((System.ComponentModel.ISupportInitialize)(this.lookUp_Sel_HospitalGuid.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkedListBox_Sel_PreliminaryDiagnosis)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radioGroup_Sel_IsPCI.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radioGroup_Sel_IsDisplayTimeAxis.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroup_Sel_CCPC_State.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_Key.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
             this.panelControl2.SuspendLayout();
@@ -108,7 +108,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             this.panelControl1.Controls.Add(this.dateEdit_End);
             this.panelControl1.Controls.Add(this.dateEdit_Start);
             this.panelControl1.Controls.Add(this.radioGroup_Sel_IsPCI);
-            this.panelControl1.Controls.Add(this.radioGroup_Sel_IsDisplayTimeAxis);
+            this.panelControl1.Controls.Add(this.radioGroup_Sel_CCPC_State);
             this.panelControl1.Controls.Add(this.simpleButton_ToDay);
             this.panelControl1.Controls.Add(this.simpleButton_ThisWeek);
             this.panelControl1.Controls.Add(this.labelControl14);
@@ -226,22 +226,22 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             this.radioGroup_Sel_IsPCI.Size = new System.Drawing.Size(149, 24);
             this.radioGroup_Sel_IsPCI.TabIndex = 22;
             // 
-            // radioGroup_Sel_IsDisplayTimeAxis
+            // radioGroup_Sel_CCPC_State
             // 
-            this.radioGroup_Sel_IsDisplayTimeAxis.EditValue = "-1";
-            this.radioGroup_Sel_IsDisplayTimeAxis.Location = new System.Drawing.Point(310, 37);
-            this.radioGroup_Sel_IsDisplayTimeAxis.Name = "radioGroup_Sel_IsDisplayTimeAxis";
-            this.radioGroup_Sel_IsDisplayTimeAxis.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
-            this.radioGroup_Sel_IsDisplayTimeAxis.Properties.Appearance.Options.UseFont = true;
-            this.radioGroup_Sel_IsDisplayTimeAxis.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            this.radioGroup_Sel_CCPC_State.EditValue = "-1";
+            this.radioGroup_Sel_CCPC_State.Location = new System.Drawing.Point(310, 37);
+            this.radioGroup_Sel_CCPC_State.Name = "radioGroup_Sel_CCPC_State";
+            this.radioGroup_Sel_CCPC_State.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.radioGroup_Sel_CCPC_State.Properties.Appearance.Options.UseFont = true;
+            this.radioGroup_Sel_CCPC_State.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem("-1", "全部"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem("3", "已建档"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem("1", "已上报"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem("0", "未上报"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem("2", "有改动")});
-            this.radioGroup_Sel_IsDisplayTimeAxis.Properties.ItemsLayout = DevExpress.XtraEditors.RadioGroupItemsLayout.Flow;
-            this.radioGroup_Sel_IsDisplayTimeAxis.Size = new System.Drawing.Size(328, 28);
-            this.radioGroup_Sel_IsDisplayTimeAxis.TabIndex = 22;
+            this.radioGroup_Sel_CCPC_State.Properties.ItemsLayout = DevExpress.XtraEditors.RadioGroupItemsLayout.Flow;
+            this.radioGroup_Sel_CCPC_State.Size = new System.Drawing.Size(328, 28);
+            this.radioGroup_Sel_CCPC_State.TabIndex = 22;
             // 
             // simpleButton_ToDay
             // 
@@ -977,7 +977,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             ((System.ComponentModel.ISupportInitialize)(this.lookUp_Sel_HospitalGuid.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkedListBox_Sel_PreliminaryDiagnosis)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radioGroup_Sel_IsPCI.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radioGroup_Sel_IsDisplayTimeAxis.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroup_Sel_CCPC_State.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txt_Key.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();
             this.panelControl2.ResumeLayout(false);
@@ -995,7 +995,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
         private HL_FristAidPlatform_Public.TimeControl dateEdit_End;
         private HL_FristAidPlatform_Public.TimeControl dateEdit_Start;
         private DevExpress.XtraEditors.RadioGroup radioGroup_Sel_IsPCI;
-        private DevExpress.XtraEditors.RadioGroup radioGroup_Sel_IsDisplayTimeAxis;
+        private DevExpress.XtraEditors.RadioGroup radioGroup_Sel_CCPC_State;
         private DevExpress.XtraEditors.SimpleButton simpleButton_ToDay;
         private DevExpress.XtraEditors.SimpleButton simpleButton_ThisWeek;
         private DevExpress.XtraEditors.LabelControl labelControl14;

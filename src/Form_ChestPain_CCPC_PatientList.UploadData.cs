@@ -872,10 +872,10 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                     var client = new HttpClient();
                     // On return, content holds the id the registry gave the case. This is what
                     // gets stored as CCPC_Register_ID below.
-                    RetutnModel retutn = client.PostData(PublicClassForDataBase.Config113, dt_Hospital.Rows[0]["CCPC_AppID"] == null ? "" : dt_Hospital.Rows[0]["CCPC_AppID"].ToString(), dt_Hospital.Rows[0]["CCPC_SecretKey"] == null ? "" : dt_Hospital.Rows[0]["CCPC_SecretKey"].ToString(), model,out content);
+                    ReturnModel returnModel = client.PostData(PublicClassForDataBase.Config113, dt_Hospital.Rows[0]["CCPC_AppID"] == null ? "" : dt_Hospital.Rows[0]["CCPC_AppID"].ToString(), dt_Hospital.Rows[0]["CCPC_SecretKey"] == null ? "" : dt_Hospital.Rows[0]["CCPC_SecretKey"].ToString(), model,out content);
                     // Only the exact string "200" counts as success. Any other code goes to the
                     // failure branch.
-                    result = retutn.ResultCode == "200" ? true : false;
+                    result = returnModel.ResultCode == "200" ? true : false;
                     if(result)
                     {
                         //上传成功确定日期
@@ -907,7 +907,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                         // registry, but it is not shown in a message box, unlike the configuration
                         // and patient checks above.
                         flag = 1;
-                        message = "上传数据失败！详细信息如下：" + Environment.NewLine + "返回码：" + retutn.ResultCode + Environment.NewLine + "消息：" + retutn.Message + Environment.NewLine + "错误消息：" + retutn.Error;
+                        message = "上传数据失败！详细信息如下：" + Environment.NewLine + "返回码：" + returnModel.ResultCode + Environment.NewLine + "消息：" + returnModel.Message + Environment.NewLine + "错误消息：" + returnModel.Error;
                         PublicClass.WriteErrorLog(this.Text, "上传数据：" + Environment.NewLine + message);
                     }
                     #endregion

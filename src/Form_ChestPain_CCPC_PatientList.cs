@@ -55,7 +55,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                 }
                 string parms = string.Empty;
 
-                int selIsDisplayTimeAxis = PublicClass.ToInt32(radioGroup_Sel_IsDisplayTimeAxis.EditValue, -1);
+                int selCCPC_State = PublicClass.ToInt32(radioGroup_Sel_CCPC_State.EditValue, -1);
 
                 int selIsPCI = PublicClass.ToInt32(radioGroup_Sel_IsPCI.EditValue, -1);
 
@@ -83,7 +83,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                 // their radio groups have no value, while hospital, diagnosis and keyword are
                 // appended only when set. The typed keyword is URL-encoded, so its text cannot
                 // change the other parameters.
-                string Api = string.Format("api/service/T_Service_Patient/GetChestPainPatientListForCCPC2?pageIndex={0}&pageSize={1}&systemModuleID={2}&startTime={3}&endTime={4}&ccpc_state={5}&isPCI={6}{7}", cur_page, pageSize, PublicClassForDataBase.Config10001, startTime, endTime, selIsDisplayTimeAxis, selIsPCI, parms);
+                string Api = string.Format("api/service/T_Service_Patient/GetChestPainPatientListForCCPC2?pageIndex={0}&pageSize={1}&systemModuleID={2}&startTime={3}&endTime={4}&ccpc_state={5}&isPCI={6}{7}", cur_page, pageSize, PublicClassForDataBase.Config10001, startTime, endTime, selCCPC_State, selIsPCI, parms);
                 DataTable dt = DBHelpClass.GetJsonText(Api);
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -545,9 +545,9 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                     string ccpc_Patient_Name = this.gridView_Patient.GetRowCellValue(i, "Name").ToString();
                     string ccpc_register_ID = this.gridView_Patient.GetRowCellValue(i, "CCPC_Register_ID").ToString();
 
-                    int writeErrorFag = 0;
+                    int writeErrorFlag = 0;
                     string writeErrorMsg = string.Empty;
-                    bool isCreateOk = UploadData(ccpc_Patient_Guid, ccpc_Hospital_Guid, ccpc_register_ID, 1, out writeErrorFag, out writeErrorMsg);
+                    bool isCreateOk = UploadData(ccpc_Patient_Guid, ccpc_Hospital_Guid, ccpc_register_ID, 1, out writeErrorFlag, out writeErrorMsg);
                     if (isCreateOk)
                     {
                         uploadSuccessCount++;
@@ -555,21 +555,21 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                     }
                     else
                     {
-                        if (writeErrorFag > 1)
+                        if (writeErrorFlag > 1)
                         {
-                            if (writeErrorFag == 2)
+                            if (writeErrorFlag == 2)
                             {
                                 loading.HideMessage();
                                 XtraMessageBox.Show("上传数据失败！请确保网络连接通畅！当前已终止数据上传命令！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
-                            else if (writeErrorFag == 3)
+                            else if (writeErrorFlag == 3)
                             {
                                 loading.HideMessage();
                                 XtraMessageBox.Show("上传数据失败！请确保接口配置正确！当前已终止数据上传命令！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
-                            else if (writeErrorFag == 4)
+                            else if (writeErrorFlag == 4)
                             {
                                 loading.HideMessage();
                                 XtraMessageBox.Show(writeErrorMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -19,12 +19,12 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
         /// <param name="_ccpcModel">数据模型</param>
         /// <param name="_register_ID">返回数据</param>
         /// <returns></returns>
-        public RetutnModel PostData(string _webApiUrl, string _appId, string _secretKey, CCPCModel _ccpcModel, out string _register_ID)
+        public ReturnModel PostData(string _webApiUrl, string _appId, string _secretKey, CCPCModel _ccpcModel, out string _register_ID)
         {
             // Starts as an empty model, so a request that fails with a WebException returns an
             // object whose ResultCode, Message, Error and Data are all null, and _register_ID
             // stays empty.
-            RetutnModel _result = new RetutnModel();
+            ReturnModel _result = new ReturnModel();
             // An out parameter must be assigned on every path. It stays empty unless the platform
             // answers with ResultCode "200" and a Data entry keyed REGISTER_ID.
             _register_ID = string.Empty;
@@ -90,7 +90,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                         using (StreamReader reader = new StreamReader(responseStream))
                         {
                             string _str = reader.ReadToEnd();
-                            _result = JsonConvert.DeserializeObject<RetutnModel>(_str);
+                            _result = JsonConvert.DeserializeObject<ReturnModel>(_str);
                             // The platform reports success as the string "200" inside the body,
                             // separately from the HTTP status. Any other code leaves _register_ID
                             // empty, but _result still carries the platform's Message and Error.
@@ -936,7 +936,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
     /// <summary>
     /// 返回结果
     /// </summary>
-    public class RetutnModel
+    public class ReturnModel
     {
         /// <summary>
         /// The platform's own result code is kept as a string and compared with "200" in PostData.

@@ -42,7 +42,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC.Tests
         {
             Session.Run(s =>
             {
-                var state = s.Find<RadioGroup>("radioGroup_Sel_IsDisplayTimeAxis");
+                var state = s.Find<RadioGroup>("radioGroup_Sel_CCPC_State");
                 state.EditValue = "3";
                 s.Click("simpleButton_Search");
                 Assert.Equal(new[] { "赵敏", "周杰", "马超", "何平", "梁红" }, s.Names);
