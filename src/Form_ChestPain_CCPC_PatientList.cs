@@ -75,9 +75,9 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                     parms += "&preliminaryDiagnosis=" + selectedIDs;
                 }
 
-                if (!string.IsNullOrEmpty(this.txt_Key.Text.ToString().Trim()))
+                if (!string.IsNullOrEmpty(this.txt_Key.Text.Trim()))
                 {
-                    parms += "&keyWord=" + Uri.EscapeDataString(this.txt_Key.Text.ToString().Trim());
+                    parms += "&keyWord=" + Uri.EscapeDataString(this.txt_Key.Text.Trim());
                 }
                 // The query carries the current filters: ccpc_state and isPCI are sent as -1 when
                 // their radio groups have no value, while hospital, diagnosis and keyword are
@@ -183,8 +183,8 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
                 //没有所有地区数据权限时需要按照用户配置的数据权限来选择默认的地区
                 if (!HL_FristAidPlatform_Public.PublicHelp.IsHaveAllDistrictRight(Information.User.ID))
                 {
-                    this.lookUp_Sel_HospitalGuid.ReadOnly = this.lookUp_Sel_HospitalGuid.ReadOnly = true;
-                    this.lookUp_Sel_HospitalGuid.EditValue = this.lookUp_Sel_HospitalGuid.EditValue = Information.Hospital.GUID;
+                    this.lookUp_Sel_HospitalGuid.ReadOnly = true;
+                    this.lookUp_Sel_HospitalGuid.EditValue = Information.Hospital.GUID;
                 }
             }
             catch (Exception ex)
@@ -231,8 +231,8 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
         {
             // DayOfWeek is 0 for Sunday, so the week runs Sunday to Saturday. For example, on
             // Wednesday (3) the start is 3 days back and the end is 3 days ahead.
-            this.dateEdit_Start.TimeValue = DateTime.Now.AddDays(Convert.ToDouble(0 - Convert.ToInt16(DateTime.Now.DayOfWeek))).ToShortDateString() + " 00:00:00";
-            this.dateEdit_End.TimeValue = DateTime.Now.AddDays(Convert.ToDouble(6 - Convert.ToInt16(DateTime.Now.DayOfWeek))).ToShortDateString() + " 23:59:59";
+            this.dateEdit_Start.TimeValue = DateTime.Now.AddDays(0 - Convert.ToInt16(DateTime.Now.DayOfWeek)).ToShortDateString() + " 00:00:00";
+            this.dateEdit_End.TimeValue = DateTime.Now.AddDays(6 - Convert.ToInt16(DateTime.Now.DayOfWeek)).ToShortDateString() + " 23:59:59";
             simpleButton_Search_Click(null, null);
         }
 

@@ -29,9 +29,6 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             // answers with ResultCode "200" and a Data entry keyed REGISTER_ID.
             _register_ID = string.Empty;
 
-            var url = _webApiUrl; //URL
-            var appId = _appId; //网络院编号
-            var secretKey = _secretKey; //密钥
             // The local clock at second precision, always 14 digits. The same string is both
             // signed and sent in the "time" header, so the two must come from this one variable.
             var time = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -48,18 +45,18 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             // The text is upper-cased before signing, so the hex letters of the request id are
             // signed in upper case while the header carries them as generated. Whoever checks the
             // sign must apply the same upper-casing to rebuild this exact string.
-            var sign = Encryption.HmacSHA256(secretKey, _strb.ToString().ToUpper());
+            var sign = Encryption.HmacSHA256(_secretKey, _strb.ToString().ToUpper());
 
             Console.WriteLine("sign:{0}", sign);
 
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_webApiUrl);
             request.Method = "POST";
             request.ContentType = "application/json";
             // These four headers carry the inputs of the signature. Changing any value after
             // signing, or sending it in a different form, would make the platform's recomputed
             // sign differ.
             request.Headers.Add("time", time);
-            request.Headers.Add("appId", appId);
+            request.Headers.Add("appId", _appId);
             request.Headers.Add("requestId", requestId);
             request.Headers.Add("sign", sign);
 
@@ -115,7 +112,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
             {
                 // The log entry includes the request headers, which contain appId and sign, and
                 // the full patient record from postStr.
-                PublicClass.WriteErrorLog("PostData", "胸痛数据填报平台接口返回报错：\r\n" + "请求地址：" + url
+                PublicClass.WriteErrorLog("PostData", "胸痛数据填报平台接口返回报错：\r\n" + "请求地址：" + _webApiUrl
                                                                                            + "\r\nHeaders：\r\n" + request.Headers
                                                                                            + "\r\n请求参数：\r\n" + postStr
                                                                                            + "\r\n错误详细情况：\r\n" + _ex);
