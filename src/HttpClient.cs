@@ -908,7 +908,7 @@ namespace HL_FristAidPlatform_ChestPain_Interface_CCPC
         public string ECG_TIME { get; set; }
         public string ECG_DIAGNOSE_TIME { get; set; }
         /// <summary>
-        /// This holds a list of file names only, with no image content.
+        /// Each entry is one image as a data URI (data:image/{type};base64,{content}).
         /// </summary>
         public List<string> ECGImageFiles { get; set; }
     }
